@@ -1,0 +1,37 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public partial class heartSpawner : MonoBehaviour {
+    public heartSpawner() {
+        spawnCountdown = 10;
+        minTime = 3;
+        maxTime = 6;
+    }
+    public virtual void Awake() {
+        spawn = true;
+        // Spawn runs to its first yield right away, so this wait uses the waitTime set before the
+        // line below.
+        StartCoroutine_Auto(Spawn());
+        // Integer Range excludes 5, giving 0 to 4, so hearttype needs at least five entries.
+        numberOfhearts = Random.Range(0, 5);
+        waitTime = Random.Range(minTime, maxTime);
+    }
+    public virtual void Update() {
+    }
+    public virtual IEnumerator Spawn() {
+        const bool of_condition = true;
+        if (spawn == of_condition) {
+            yield return new WaitForSeconds((float) waitTime);
+            Object.Instantiate(hearttype[numberOfhearts] as GameObject, this.transform.position, this.transform.rotation);
+            spawnCountdown = 10;
+            spawn = false;
+            // This call leads back into Awake, which starts the next spawn cycle.
+            Newwaittime();
+        }
+    }
+    public virtual void Newwaittime() {
+        waitTime = Random.Range(minTime, maxTime);
+        Awake();
+    }
+}
