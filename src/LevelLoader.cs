@@ -3,6 +3,8 @@ using System.Collections;
 
 [System.Serializable]
 public partial class LevelLoader : MonoBehaviour {
+    public float Fadespeed;
+    public int Timetoload;
     public LevelLoader() {
         Fadespeed = 0.1f;
         Timetoload = 3;

@@ -3,6 +3,9 @@ using System.Collections;
 
 [System.Serializable]
 public partial class PillSpawner : MonoBehaviour {
+    public GameObject[] antibyotictype;
+    public bool spawn;
+    public int spawnCountdown, minTime, maxTime, waitTime, numberOfhearts;
     public PillSpawner() {
         spawnCountdown = 10;
         minTime = 3;

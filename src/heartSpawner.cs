@@ -3,6 +3,9 @@ using System.Collections;
 
 [System.Serializable]
 public partial class heartSpawner : MonoBehaviour {
+    public GameObject[] hearttype;
+    public bool spawn;
+    public int spawnCountdown, minTime, maxTime, waitTime, numberOfhearts;
     public heartSpawner() {
         spawnCountdown = 10;
         minTime = 3;
