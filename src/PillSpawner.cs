@@ -23,8 +23,7 @@ public partial class PillSpawner : MonoBehaviour {
     public virtual void Update() {
     }
     public virtual IEnumerator Spawn() {
-        const bool of_condition = true;
-        if (spawn == of_condition) {
+        if (spawn) {
             yield return new WaitForSeconds((float) waitTime);
             Object.Instantiate(antibyotictype[numberOfhearts] as GameObject, this.transform.position, this.transform.rotation);
             spawnCountdown = 10;
