@@ -24,8 +24,8 @@ public partial class heartSpawner : MonoBehaviour {
     }
     public virtual IEnumerator Spawn() {
         if (spawn) {
-            yield return new WaitForSeconds((float) waitTime);
-            Object.Instantiate(hearttype[numberOfhearts] as GameObject, this.transform.position, this.transform.rotation);
+            yield return new WaitForSeconds(waitTime);
+            Object.Instantiate(hearttype[numberOfhearts], this.transform.position, this.transform.rotation);
             spawnCountdown = 10;
             spawn = false;
             // This call leads back into Awake, which starts the next spawn cycle.
